@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace SharePointUtilitiesForDevelopers.Client.Forms
@@ -282,6 +283,7 @@ namespace SharePointUtilitiesForDevelopers.Client.Forms
             // Fields are bound on Load rather than in the constructor, so callers can set
             // ContentTypeFields after construction and before showing the form.
             BindContentTypeFields();
+            BindContentTypes();
         }
 
         #region helpers
@@ -306,6 +308,16 @@ namespace SharePointUtilitiesForDevelopers.Client.Forms
                 item.SubItems.Add(field.StaticName);
                 contentTypeFieldsListView.Items.Add(item);
             }
+        }
+
+        /// <summary>
+        /// Fills the parent combo with the web's content types and the existing-group combo with
+        /// their distinct groups.
+        /// </summary>
+        private void BindContentTypes()
+        {
+            parentContentTypeComboBox.Items.AddRange(Web.ContentTypes.Select(c => (object)c.Name).ToArray());
+            contentTypeGroupCombo.Items.AddRange(Web.ContentTypes.Select(c => c.Group).Distinct().Cast<object>().ToArray());
         }
 
         #endregion

@@ -167,7 +167,7 @@ namespace SharePointUtilitiesForDevelopers.Client.Forms
 
                     var form = new BuildViewFieldsForm
                                    {
-                                       List = List, 
+                                       List = this.listComboBox.SelectedItem as SharePointList,
                                        Web = Web, 
                                        ViewFieldsDefinition = viewFields
                                    };
@@ -293,6 +293,9 @@ namespace SharePointUtilitiesForDevelopers.Client.Forms
 
                 if (ValidateQueryXml(false))
                 {
+                    var form = new SqlForm { Sql = this.queryTextBox.Text };
+                    form.ShowDialog(this);
+                    this.queryTextBox.Text = form.Sql;
                 }
             }
             catch (Exception ex)
