@@ -1,0 +1,133 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using System.Xml.Linq;
+using SharePointUtilitiesForDevelopers.Client.Forms;
+using Xunit;
+
+namespace SharePointUtilitiesForDevelopers.Tests
+{
+    [Collection("stub")]
+    public class ListItemsFormTests
+    {
+        private readonly StubSite site;
+
+        public ListItemsFormTests(StubSite site)
+        {
+            this.site = site;
+        }
+
+        /// <summary>
+        /// Opens the site in the main window, selects the node at the path of titles below the
+        /// site node, and runs handle on the ListItemsForm that Get List Items opens.
+        /// </summary>
+        private void FromMainForm(Action<ListItemsForm> handle, params string[] path)
+        {
+            using (var main = new MainForm())
+            {
+                main.Show();
+                main.Get<TextBox>("siteUrlTextBox").Text = this.site.Url;
+                main.Get<Button>("openButton").PerformClick();
+                var node = main.Get<TreeView>("siteTreeView").Nodes[0];
+                foreach (var title in path)
+                {
+                    node.Expand();
+                    node = node.Nodes.Cast<TreeNode>().Single(n => n.Text == title);
+                }
+
+                main.Get<TreeView>("siteTreeView").SelectedNode = node;
+                FormDriver.WithDialog(() => main.Get<Button>("getListItemsButton").PerformClick(), handle);
+            }
+        }
+
+        private static string[] FieldRefs(string viewFields)
+        {
+            return XElement.Parse(viewFields).Elements("FieldRef").Select(f => (string)f.Attribute("Name")).ToArray();
+        }
+
+        [Fact]
+        public void TheSelectedViewIsBoundAndItsRowsFetched()
+        {
+            this.FromMainForm(
+                form =>
+                    {
+                        var lists = form.Get<ComboBox>("listComboBox");
+                        Assert.Equal(new[] { "All Lists", "Tasks", "Contacts" }, lists.Items.Cast<SharePointList>().Select(l => l.Title));
+                        Assert.Equal("Tasks", ((SharePointList)lists.SelectedItem).Title);
+                        Assert.Equal("Open Tasks", ((SharePointListView)form.Get<ComboBox>("viewComboBox").SelectedItem).FormattedName);
+                        Assert.Equal("Open", XElement.Parse(form.Get<RichTextBox>("queryTextBox").Text).Descendants("Value").Single().Value);
+                        Assert.Equal(new[] { "Title", "Status" }, FieldRefs(form.Get<RichTextBox>("viewFieldsTextBox").Text));
+                        Assert.Equal("2", form.Get<TextBox>("rowLimitTextBox").Text);
+
+                        form.Get<Button>("getListItemsButton").PerformClick();
+
+                        var table = (DataTable)form.Get<DataGridView>("listsItemsDataGridView").DataSource;
+                        Assert.Equal(new[] { "Order the servers", "Install the farm" }, table.Rows.Cast<DataRow>().Select(r => (string)r["Title"]));
+                        Assert.Equal(new[] { "Title", "Status" }, table.Columns.Cast<DataColumn>().Select(c => c.ColumnName));
+                        Assert.Equal("Total Rows: 2", form.Get<ToolStripStatusLabel>("queryResultsRowCount").Text);
+                    },
+                "Lists", "Tasks", "Views", "Open Tasks");
+        }
+
+        [Fact]
+        public void PickingAListBindsItsDefaultView()
+        {
+            this.FromMainForm(
+                form =>
+                    {
+                        var lists = form.Get<ComboBox>("listComboBox");
+                        Assert.Equal(0, lists.SelectedIndex);
+
+                        lists.SelectedIndex = 2;
+
+                        Assert.Equal("All Contacts", ((SharePointListView)form.Get<ComboBox>("viewComboBox").SelectedItem).FormattedName);
+                        Assert.Equal(string.Empty, form.Get<RichTextBox>("queryTextBox").Text);
+                        Assert.Equal(new[] { "Title", "FirstName", "Team" }, FieldRefs(form.Get<RichTextBox>("viewFieldsTextBox").Text));
+                        Assert.Equal("30", form.Get<TextBox>("rowLimitTextBox").Text);
+                    });
+        }
+
+        [Fact]
+        public void ARowLimitThatIsNotANumberIsMarkedAndFetchesNothing()
+        {
+            this.FromMainForm(
+                form =>
+                    {
+                        var rowLimit = form.Get<TextBox>("rowLimitTextBox");
+                        rowLimit.Text = "ten";
+
+                        form.Get<Button>("getListItemsButton").PerformClick();
+
+                        Assert.NotEqual(string.Empty, form.Get<ErrorProvider>("errorProvider").GetError(rowLimit));
+                        Assert.Null(form.Get<DataGridView>("listsItemsDataGridView").DataSource);
+                    },
+                "Lists", "Tasks");
+        }
+
+        [Fact]
+        public void TheViewFieldsBuilderOffersTheListPickedInTheBox()
+        {
+            this.FromMainForm(
+                form =>
+                    {
+                        form.Get<ComboBox>("listComboBox").SelectedIndex = 2;
+
+                        FormDriver.WithDialog<BuildViewFieldsForm>(
+                            () => form.Get<Button>("viewFieldsBuildButton").PerformClick(),
+                            builder =>
+                                {
+                                    var fields = builder.Get<CheckedListBox>("fieldsCheckedListBox");
+                                    Assert.Equal(new[] { "ID", "Title", "FirstName", "Team", "Author", "Order" }, fields.Items.Cast<SharePointField>().Select(f => f.StaticName));
+                                    Assert.Equal(new[] { "Title", "FirstName", "Team" }, fields.CheckedItems.Cast<SharePointField>().Select(f => f.StaticName));
+
+                                    fields.SetItemChecked(3, false);
+                                    builder.Get<Button>("okButton").PerformClick();
+                                });
+
+                        Assert.Equal(new[] { "Title", "FirstName" }, FieldRefs(form.Get<RichTextBox>("viewFieldsTextBox").Text));
+                    },
+                "Lists", "Tasks");
+        }
+    }
+}
