@@ -34,7 +34,7 @@ namespace SharePointUtilitiesForDevelopers.Tests
         }
 
         [Fact]
-        public void SmtpReportReachesTheServer()
+        public async Task SmtpReportReachesTheServer()
         {
             // The report goes to the host's standard SMTP port.
             var listener = new TcpListener(IPAddress.Loopback, 25);
@@ -45,7 +45,7 @@ namespace SharePointUtilitiesForDevelopers.Tests
                 new InvalidOperationException("disk full"), "disk full", "127.0.0.1", "app@example.com",
                 "support@example.com", "ann", "Error report", "it broke", "", "");
 
-            var mail = received.Result;
+            var mail = await received;
             listener.Stop();
             Assert.Contains("RCPT TO:<support@example.com>", mail);
             Assert.Contains("Subject: Error report", mail);
