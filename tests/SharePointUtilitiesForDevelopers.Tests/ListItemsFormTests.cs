@@ -1,9 +1,14 @@
 using System;
 using System.Data;
+using System.Diagnostics;
+using System.Drawing;
+using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using System.Xml.Linq;
 using SharePointUtilitiesForDevelopers.Client.Forms;
+using SharePointUtilitiesForDevelopers.Client.Properties;
 using Xunit;
 
 namespace SharePointUtilitiesForDevelopers.Tests
@@ -128,6 +133,78 @@ namespace SharePointUtilitiesForDevelopers.Tests
                         Assert.Equal(new[] { "Title", "FirstName" }, FieldRefs(form.Get<RichTextBox>("viewFieldsTextBox").Text));
                     },
                 "Lists", "Tasks");
+        }
+
+        [Fact]
+        public void TheQueryBuildButtonShowsTheQueryInTheSqlFormAndTakesItBack()
+        {
+            this.FromMainForm(
+                form =>
+                    {
+                        var query = form.Get<RichTextBox>("queryTextBox");
+                        var shown = query.Text;
+                        const string Changed = "<Where><IsNull><FieldRef Name=\"Status\" /></IsNull></Where>";
+
+                        // The warning that SqlForm_Load shows is, under Mono, a form of its own: answer it with OK.
+                        var warningAnswered = false;
+                        using (var answer = new Timer { Interval = 50 })
+                        {
+                            answer.Tick += (sender, e) =>
+                                {
+                                    var warning = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
+                                    if (warning != null)
+                                    {
+                                        warningAnswered = true;
+                                        warning.DialogResult = DialogResult.OK;
+                                    }
+                                };
+                            answer.Start();
+                            FormDriver.WithDialog<SqlForm>(
+                                () => form.Get<Button>("queryBuildButton").PerformClick(),
+                                sql =>
+                                    {
+                                        Assert.True(warningAnswered);
+                                        Assert.Equal(shown, sql.Sql);
+                                        sql.Sql = Changed;
+                                        sql.Get<Button>("closeButton").PerformClick();
+                                    });
+                        }
+
+                        Assert.Equal(Changed, query.Text);
+                    },
+                "Lists", "Tasks", "Views", "Open Tasks");
+        }
+
+        [Fact]
+        public void HelpOpensAWebSearchForTheFormsKeyword()
+        {
+            var folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            var viewer = Path.Combine(folder, "viewer.sh");
+            var recorded = Path.Combine(folder, "url.txt");
+            File.WriteAllText(viewer, "#!/bin/sh\nprintf '%s' \"$1\" > \"" + recorded + ".part\" && mv \"" + recorded + ".part\" \"" + recorded + "\"\n");
+            Process.Start("chmod", "+x \"" + viewer + "\"").WaitForExit();
+            var before = Environment.GetEnvironmentVariable("MONO_HELP_VIEWER");
+            Environment.SetEnvironmentVariable("MONO_HELP_VIEWER", viewer);
+            try
+            {
+                // Windows raises HelpRequested on F1; Mono does not, so raise it as Windows does.
+                this.FromMainForm(
+                    form => typeof(Control).GetMethod("OnHelpRequested", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { new HelpEventArgs(Point.Empty) }),
+                    "Lists", "Tasks");
+
+                for (var wait = 0; wait < 100 && !File.Exists(recorded); wait++)
+                {
+                    System.Threading.Thread.Sleep(100);
+                }
+
+                Assert.Equal(string.Format(Resources.HelpSearchUrl, Resources.HelpKeywordGetListItems), File.ReadAllText(recorded));
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("MONO_HELP_VIEWER", before);
+                Directory.Delete(folder, true);
+            }
         }
     }
 }

@@ -55,9 +55,9 @@ namespace SharePointUtilitiesForDevelopers.Tests
         }
 
         /// <summary>
-        /// Runs open, which shows a modal dialog of type T; once it is shown, handle runs on it
-        /// and the dialog is closed if it is still open. An assertion that fails in handle is
-        /// thrown here.
+        /// Runs open, which shows a modal dialog of type T; once it is shown and no message box is
+        /// up over it, handle runs on it and the dialog is closed if it is still open. An assertion
+        /// that fails in handle is thrown here.
         /// </summary>
         public static void WithDialog<T>(Action open, Action<T> handle) where T : Form
         {
@@ -67,7 +67,9 @@ namespace SharePointUtilitiesForDevelopers.Tests
             timer.Tick += (sender, e) =>
                 {
                     var dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
-                    if (dialog == null)
+
+                    // Under Mono a MessageBox is a form of its own: the dialog is ready once none is up over it.
+                    if (dialog == null || Application.OpenForms.Cast<Form>().Any(f => f.GetType().Name == "MessageBoxForm"))
                     {
                         return;
                     }
