@@ -21,6 +21,7 @@ namespace SharePointUtilitiesForDevelopers.Client
                 ex.Message);
 
             f.ShowDialog(owner);
+            f.Dispose();
         }
 
         /// <summary>
@@ -76,7 +77,12 @@ namespace SharePointUtilitiesForDevelopers.Client
 
             System.Net.Mail.SmtpClient smtpClient = new System.Net.Mail.SmtpClient(hostName);
             // Sends synchronously, so a failure to deliver surfaces as an exception to the caller.
-            smtpClient.Send(mailMsg);
+            // Both are released whether or not the send succeeds.
+            using (mailMsg)
+            using (smtpClient)
+            {
+                smtpClient.Send(mailMsg);
+            }
         }
 
         public static string[] SplitEmailAddressList(string delimitedList)
@@ -118,6 +124,13 @@ namespace SharePointUtilitiesForDevelopers.Client
                 userName,
                 userComments);
 
+            // The caller's message, such as the one the report form shows above the details.
+
+            report.AppendFormat("{0}{1}MESSAGE:{1}{2}{1}{1}",
+                 "**********************************************************************",
+                 Environment.NewLine,
+                message);
+
             // Standard .NET environment information (machine name, path, .net version, etc.):
 
             report.AppendFormat("{0}{1}ENVIRONMENT INFORMATION:{1}",
@@ -149,6 +162,7 @@ namespace SharePointUtilitiesForDevelopers.Client
                 report.AppendFormat("{0}{1}: {2}", Environment.NewLine, "AuthenticationType", identity.AuthenticationType);
                 report.AppendFormat("{0}{1}: {2}", Environment.NewLine, "Token", identity.Token);
                 report.AppendFormat("{0}{0}", Environment.NewLine);
+                identity.Dispose();
             }
 
             // Exception information:

@@ -33,8 +33,8 @@ namespace SharePointUtilitiesForDevelopers.Client
         public static void Search(System.Windows.Forms.Control owner, string search)
         {
             // Resources.HelpSearchUrl is a format string whose {0} receives the search text
-            // unescaped; braces inside that resource would make Format throw.
-            System.Windows.Forms.Help.ShowHelp(owner, string.Format(Resources.HelpSearchUrl, search));
+            // escaped for a URL; braces inside that resource would make Format throw.
+            System.Windows.Forms.Help.ShowHelp(owner, string.Format(Resources.HelpSearchUrl, System.Uri.EscapeDataString(search)));
         }
     }
 }

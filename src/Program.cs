@@ -45,6 +45,7 @@ namespace SharePointUtilitiesForDevelopers.Client
         {
             ErrorReportForm f = new ErrorReportForm(ex, "SharePoint Utilities For Developers", ex.Message);
             f.ShowDialog();
+            f.Dispose();
         }
     }
 }

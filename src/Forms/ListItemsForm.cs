@@ -183,6 +183,8 @@ namespace SharePointUtilitiesForDevelopers.Client.Forms
                             this.viewFieldsTextBox.Text = form.ViewFieldsDefinition.ToString();
                         }
                     }
+
+                    form.Dispose();
                 }
             }
             catch (Exception ex)
@@ -296,6 +298,7 @@ namespace SharePointUtilitiesForDevelopers.Client.Forms
                     var form = new SqlForm { Sql = this.queryTextBox.Text };
                     form.ShowDialog(this);
                     this.queryTextBox.Text = form.Sql;
+                    form.Dispose();
                 }
             }
             catch (Exception ex)
@@ -334,6 +337,8 @@ namespace SharePointUtilitiesForDevelopers.Client.Forms
                             this.queryOptionsTextBox.Text = form.QueryOptionsDefinition.ToString();
                         }
                     }
+
+                    form.Dispose();
                 }
             }
             catch (Exception ex)
@@ -636,10 +641,10 @@ namespace SharePointUtilitiesForDevelopers.Client.Forms
 
         private void BindQuery()
         {
-            // If the query box differs from the last bound or accepted query, the user has edited
-            // it, so ask before overwriting. Any answer other than Yes keeps the edited text and
-            // takes it as the new snapshot, so the next view change replaces it without asking
-            // again.
+            // If the query box differs from the last bound query, the user has edited it, so ask
+            // before overwriting. Any answer other than Yes keeps the edited text and leaves the
+            // snapshot as it was, so a later view change, such as the default view selected in
+            // the same list switch, asks again instead of replacing it.
             if (_querySnapshot != this.queryTextBox.Text)
             {
                 var dialogResult = MessageBox.Show(
@@ -652,7 +657,6 @@ namespace SharePointUtilitiesForDevelopers.Client.Forms
 
                 if (dialogResult != DialogResult.Yes)
                 {
-                    _querySnapshot = this.queryTextBox.Text;
                     return;
                 }
             }

@@ -100,6 +100,7 @@ namespace SharePointUtilitiesForDevelopers.Client.Forms
                                    View = TreeNodeStrategy.FindTag<SharePointListView>(node, TreeNodeType.ListView)
                                };
                 form.ShowDialog(this);
+                form.Dispose();
             }
             catch (Exception ex)
             {
@@ -123,6 +124,7 @@ namespace SharePointUtilitiesForDevelopers.Client.Forms
                                };
                 this.Cursor = Cursors.Default;
                 form.ShowDialog(this);
+                form.Dispose();
             }
             catch (Exception ex)
             {

@@ -14,9 +14,10 @@ namespace SharePointUtilitiesForDevelopers.Tests
         [Fact]
         public void ReportNumbersTheExceptionChainOrStatesItsAbsence()
         {
-            var report = ErrorReport.FormatErrorReport(new InvalidOperationException("outer", new ArgumentException("inner")), "message", "ann", "it broke");
+            var report = ErrorReport.FormatErrorReport(new InvalidOperationException("outer", new ArgumentException("inner")), "could not save", "ann", "it broke");
 
             Assert.Contains("USER COMMENTS for ann:" + Environment.NewLine + "it broke", report);
+            Assert.Contains("MESSAGE:" + Environment.NewLine + "could not save", report);
             Assert.Contains("1) Exception Information", report);
             Assert.Contains("Exception FieldType: System.InvalidOperationException", report);
             Assert.Contains("2) Exception Information", report);

@@ -94,6 +94,39 @@ namespace SharePointUtilitiesForDevelopers.Tests
         }
 
         [Fact]
+        public void AnEditedQueryKeptWhenAnotherListIsPickedSurvivesTheSwitchToItsDefaultView()
+        {
+            this.FromMainForm(
+                form =>
+                    {
+                        var query = form.Get<RichTextBox>("queryTextBox");
+                        const string Edited = "<Where><IsNull><FieldRef Name=\"Status\" /></IsNull></Where>";
+                        query.Text = Edited;
+
+                        // Under Mono the replace prompt is a form of its own: answer No to keep the edited query.
+                        var prompts = 0;
+                        using (var answer = new Timer { Interval = 50 })
+                        {
+                            answer.Tick += (sender, e) =>
+                                {
+                                    var prompt = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible);
+                                    if (prompt != null && prompt.DialogResult == DialogResult.None)
+                                    {
+                                        prompts++;
+                                        prompt.DialogResult = DialogResult.No;
+                                    }
+                                };
+                            answer.Start();
+                            form.Get<ComboBox>("listComboBox").SelectedIndex = 2;
+                        }
+
+                        Assert.NotEqual(0, prompts);
+                        Assert.Equal(Edited, query.Text);
+                    },
+                "Lists", "Tasks", "Views", "Open Tasks");
+        }
+
+        [Fact]
         public void ARowLimitThatIsNotANumberIsMarkedAndFetchesNothing()
         {
             this.FromMainForm(
