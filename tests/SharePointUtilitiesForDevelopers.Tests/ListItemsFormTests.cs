@@ -103,22 +103,8 @@ namespace SharePointUtilitiesForDevelopers.Tests
                         const string Edited = "<Where><IsNull><FieldRef Name=\"Status\" /></IsNull></Where>";
                         query.Text = Edited;
 
-                        // Under Mono the replace prompt is a form of its own: answer No to keep the edited query.
-                        var prompts = 0;
-                        using (var answer = new Timer { Interval = 50 })
-                        {
-                            answer.Tick += (sender, e) =>
-                                {
-                                    var prompt = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible);
-                                    if (prompt != null && prompt.DialogResult == DialogResult.None)
-                                    {
-                                        prompts++;
-                                        prompt.DialogResult = DialogResult.No;
-                                    }
-                                };
-                            answer.Start();
-                            form.Get<ComboBox>("listComboBox").SelectedIndex = 2;
-                        }
+                        // Answer No to the replace prompt, to keep the edited query.
+                        var prompts = FormDriver.AnsweringMessageBoxes(DialogResult.No, () => form.Get<ComboBox>("listComboBox").SelectedIndex = 2);
 
                         Assert.NotEqual(0, prompts);
                         Assert.Equal(Edited, query.Text);
@@ -178,31 +164,19 @@ namespace SharePointUtilitiesForDevelopers.Tests
                         var shown = query.Text;
                         const string Changed = "<Where><IsNull><FieldRef Name=\"Status\" /></IsNull></Where>";
 
-                        // The warning that SqlForm_Load shows is, under Mono, a form of its own: answer it with OK.
-                        var warningAnswered = false;
-                        using (var answer = new Timer { Interval = 50 })
-                        {
-                            answer.Tick += (sender, e) =>
-                                {
-                                    var warning = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
-                                    if (warning != null)
-                                    {
-                                        warningAnswered = true;
-                                        warning.DialogResult = DialogResult.OK;
-                                    }
-                                };
-                            answer.Start();
-                            FormDriver.WithDialog<SqlForm>(
+                        // Answer the warning that SqlForm_Load shows with OK; SqlForm is handed on once it is answered.
+                        var warnings = FormDriver.AnsweringMessageBoxes(
+                            DialogResult.OK,
+                            () => FormDriver.WithDialog<SqlForm>(
                                 () => form.Get<Button>("queryBuildButton").PerformClick(),
                                 sql =>
                                     {
-                                        Assert.True(warningAnswered);
                                         Assert.Equal(shown, sql.Sql);
                                         sql.Sql = Changed;
                                         sql.Get<Button>("closeButton").PerformClick();
-                                    });
-                        }
+                                    }));
 
+                        Assert.Equal(1, warnings);
                         Assert.Equal(Changed, query.Text);
                     },
                 "Lists", "Tasks", "Views", "Open Tasks");

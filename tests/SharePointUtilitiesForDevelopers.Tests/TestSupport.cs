@@ -55,6 +55,31 @@ namespace SharePointUtilitiesForDevelopers.Tests
         }
 
         /// <summary>
+        /// Runs act while a timer gives answer to each message box that comes up (under Mono, a
+        /// form of its own), and returns how many it answered.
+        /// </summary>
+        public static int AnsweringMessageBoxes(DialogResult answer, Action act)
+        {
+            var answered = 0;
+            using (var timer = new Timer { Interval = 50 })
+            {
+                timer.Tick += (sender, e) =>
+                    {
+                        var box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible && f.DialogResult == DialogResult.None);
+                        if (box != null)
+                        {
+                            answered++;
+                            box.DialogResult = answer;
+                        }
+                    };
+                timer.Start();
+                act();
+            }
+
+            return answered;
+        }
+
+        /// <summary>
         /// Runs open, which shows a modal dialog of type T; once it is shown and no message box is
         /// up over it, handle runs on it and the dialog is closed if it is still open. An assertion
         /// that fails in handle is thrown here.
